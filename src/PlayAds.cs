@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable()]
+public class PlayAds: MonoBehaviour {
+
+	// Use this for initialization
+	public virtual void Start () 
+	{
+		// Kept across scene loads so the repeating advert timer survives level changes.
+		DontDestroyOnLoad(transform.gameObject);
+ 		// First advert after 24 seconds, then one every 50 seconds for the rest of the run.
+ 		InvokeRepeating("YourFunctionName", 24f, 50.0f);
+
+	}
+	
+	public virtual void YourFunctionName () 
+	{
+			GameObject panim=(GameObject) Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
+			
+	}
+}
