@@ -88,9 +88,9 @@ public class CompletionCheck: MonoBehaviour {
 			Destroy(GameObject.Find("LevelObjects(Clone)"));
 			Destroy(GameObject.Find("LevelObjects2(Clone)"));
 			Destroy(GameObject.Find("LevelObjects3(Clone)"));
-			Destroy(GameObject.Find("Bullethole(Clone)"));
+			Destroy(GameObject.Find("bullethole(Clone)"));
 			Destroy(GameObject.Find("TimerBarParts"));
-			Destroy(GameObject.Find("redbutton1(Clone)"));
+			Destroy(GameObject.Find("Redbutton1(Clone)"));
 			Destroy(GameObject.Find("Redbutton2(Clone)"));
 			Destroy(GameObject.Find("Redbutton3(Clone)"));
 			Destroy(GameObject.Find("Texta"));//get rid of letters to hang
@@ -173,9 +173,9 @@ public class CompletionCheck: MonoBehaviour {
 			Destroy(GameObject.Find("LevelObjects(Clone)"));
 			Destroy(GameObject.Find("LevelObjects2(Clone)"));
 			Destroy(GameObject.Find("LevelObjects3(Clone)"));
-			Destroy(GameObject.Find("Bullethole(Clone)"));
+			Destroy(GameObject.Find("bullethole(Clone)"));
 			Destroy(GameObject.Find("TimerBarParts"));
-			Destroy(GameObject.Find("redbutton1(Clone)"));
+			Destroy(GameObject.Find("Redbutton1(Clone)"));
 			Destroy(GameObject.Find("Redbutton2(Clone)"));
 			Destroy(GameObject.Find("Redbutton3(Clone)"));
 			Destroy(GameObject.Find("Texta"));//get rid of letters to hang
