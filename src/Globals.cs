@@ -6,6 +6,7 @@ using UnityEngine;
 public class Globals : MonoBehaviour {
 
 	public static int adcounter;
+	public static int adsrunning;
 	public static int bestscore;
 	public static int devilspaperchoice;
 	public static int Jumping;

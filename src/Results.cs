@@ -43,43 +43,46 @@ public class Results : MonoBehaviour {
 			finalscoregui.Commit();
 
 
-		// Rank bands use strict comparisons, so a score of exactly 500, 1000, 1800, 2300, 3000,
-		// 3800 or 4500 sets no new rank text.
+		// Each band starts at its lower bound, so a score of exactly 500 is Batman.
 		if (Globals.totalscore < 500) {
 						finalrankinggui.text = "Robin";
 						finalrankinggui.Commit ();
 				}
-				if (Globals.totalscore > 500 && Globals.totalscore < 1000) {
+				if (Globals.totalscore >= 500 && Globals.totalscore < 1000) {
 						finalrankinggui.text = "Batman";
 						finalrankinggui.Commit ();
 				}
-				if (Globals.totalscore > 1000 && Globals.totalscore < 1800) {
+				if (Globals.totalscore >= 1000 && Globals.totalscore < 1800) {
 						finalrankinggui.text = "Danger Mouse";
 						finalrankinggui.Commit ();
 				}
-				if (Globals.totalscore > 1800 && Globals.totalscore < 2300) {
+				if (Globals.totalscore >= 1800 && Globals.totalscore < 2300) {
 						finalrankinggui.text = "Bat Fink";
 						finalrankinggui.Commit ();
 				}
-				if (Globals.totalscore > 2300 && Globals.totalscore < 3000) {
+				if (Globals.totalscore >= 2300 && Globals.totalscore < 3000) {
 						finalrankinggui.text = "Iron Man";
 						finalrankinggui.Commit ();
 				}
 		
-				if (Globals.totalscore > 3000 && Globals.totalscore < 3800) {
+				if (Globals.totalscore >= 3000 && Globals.totalscore < 3800) {
 						finalrankinggui.text = "Spiderman";
 						finalrankinggui.Commit ();
 				}
-				if (Globals.totalscore > 3800 && Globals.totalscore < 4500) {
+				if (Globals.totalscore >= 3800 && Globals.totalscore < 4500) {
 						finalrankinggui.text = "Superman";
 						finalrankinggui.Commit ();
 				}
-		    	if (Globals.totalscore > 4500) {
+		    	if (Globals.totalscore >= 4500) {
 						finalrankinggui.text = "The American Hero";
 						finalrankinggui.Commit ();
 				}
-		// When below the best, the stored best is shown instead.
-		if (Globals.totalscore < Globals.bestscore) {
+		// Practice runs keep the "Just a Practice" labels that Start set.
+		if (Globals.practicemode == 1) {
+			return;
+		}
+		// When not above the best, the stored best is shown instead.
+		if (Globals.totalscore <= Globals.bestscore) {
 			besteverscoregui.text = Globals.bestscore.ToString();
 			besteverscoregui.Commit();
 		}
@@ -92,32 +95,32 @@ public class Results : MonoBehaviour {
 						besteverRankgui.text = "Robin";
 						besteverRankgui.Commit ();
 				}
-				if (Globals.bestscore > 500 && Globals.bestscore < 1000) {
+				if (Globals.bestscore >= 500 && Globals.bestscore < 1000) {
 						besteverRankgui.text = "Batman";
 						besteverRankgui.Commit ();
 				}
-				if (Globals.bestscore > 1000 && Globals.bestscore < 1800) {
+				if (Globals.bestscore >= 1000 && Globals.bestscore < 1800) {
 						besteverRankgui.text = "Danger Mouse";
 						besteverRankgui.Commit ();
 				}
-				if (Globals.bestscore > 1800 && Globals.bestscore < 2300) {
+				if (Globals.bestscore >= 1800 && Globals.bestscore < 2300) {
 						besteverRankgui.text = "Bat Fink";
 						besteverRankgui.Commit ();
 				}
-				if (Globals.bestscore > 2300 && Globals.bestscore < 3000) {
+				if (Globals.bestscore >= 2300 && Globals.bestscore < 3000) {
 						besteverRankgui.text = "Iron Man";
 						besteverRankgui.Commit ();
 				}
 		
-				if (Globals.bestscore > 3000 && Globals.bestscore < 3800) {
+				if (Globals.bestscore >= 3000 && Globals.bestscore < 3800) {
 						besteverRankgui.text = "Spiderman";
 						besteverRankgui.Commit ();
 				}
-				if (Globals.bestscore > 3800 && Globals.bestscore < 4500) {
+				if (Globals.bestscore >= 3800 && Globals.bestscore < 4500) {
 						besteverRankgui.text = "Superman";
 						besteverRankgui.Commit ();
 				}
-		if (Globals.bestscore > 4500) {
+		if (Globals.bestscore >= 4500) {
 						besteverRankgui.text = "The American Hero";
 						besteverRankgui.Commit ();
 				}

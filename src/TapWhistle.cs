@@ -10,9 +10,9 @@ public class TapWhistle: MonoBehaviour {
     }
 
 	/// <summary>
-	/// Each release moves the police by speed/0.12 times the frame time, about 8.3 times
-	/// Globals.speed per second of frame.
+	/// Each release moves the police by speed/0.12 times the fixed time step, the same distance
+	/// whatever the frame rate.
 	/// </summary>
 	public virtual void OnMouseUp() => //police moves down scene
-police.transform.Translate(Vector3.up * Time.deltaTime*Globals.speed/0.12f);
+police.transform.Translate(Vector3.up * Time.fixedDeltaTime*Globals.speed/0.12f);
 }

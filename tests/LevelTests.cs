@@ -76,7 +76,9 @@ public class LevelTests : GameTest {
 		Tap(whistle);
 		Assert.Equal(0, whistle.police.transform.position.y);
 		whistle.gameObject.SendMessage("OnMouseUp");
-		Assert.Equal(50, whistle.police.transform.position.y, 3);
+		Engine.Frame(0.01f);
+		whistle.gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(2 * 0.02f * 100 / 0.12f, whistle.police.transform.position.y, 3);
 	}
 
 	[Fact]

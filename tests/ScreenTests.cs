@@ -39,7 +39,7 @@ public class ScreenTests : GameTest {
 		results = PlaceResults();
 		Engine.Frame(0.02f);
 		Engine.Frame(0.02f);
-		Assert.Equal(("The American Hero", "Just a Practice"), (results.finalrankinggui.text, results.besteverscoregui.text));
+		Assert.Equal(("The American Hero", "Just a Practice", "Just a Practice"), (results.finalrankinggui.text, results.besteverscoregui.text, results.besteverRankgui.text));
 		Assert.Equal(100, PlayerPrefs.GetInt("PersonalBest"));
 	}
 
@@ -69,11 +69,13 @@ public class ScreenTests : GameTest {
 
 	[Fact]
 	public void TimedAdvertsComeOnTimeAndCloseAfterTenSeconds () {
-		Place<PlayAds>();
+		Engine.Scenes[0] = () => Place<PlayAds>();
+		Application.LoadLevel(0);
 		Engine.Frame(0);
 		Engine.Frame(24);
 		Assert.Equal(1, Count("fullad(Clone)"));
-		Application.LoadLevel(5);
+		Application.LoadLevel(0);
+		Engine.Frame(0);
 		Engine.Frame(49);
 		Assert.Equal(0, Count("fullad(Clone)"));
 		Engine.Frame(1);

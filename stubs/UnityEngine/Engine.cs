@@ -99,6 +99,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float deltaTime;
+		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
 	}
 
