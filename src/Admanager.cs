@@ -23,7 +23,7 @@ public class Admanager: MonoBehaviour {
 		// full-screen advert once and resets the count to 0.
 		if (Globals.adcounter==2) //once the counter reaches 2, show advert and make this counter 0
 		{
-			GameObject panim=(GameObject) Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
+			Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
 			Globals.adcounter=0;
 
 

@@ -20,61 +20,61 @@ public class CompletionCheck: MonoBehaviour {
 		{
 			if ((Application.loadedLevel==4))
 			{
-				GameObject panimaz=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimb=(GameObject) Instantiate( Resources.Load("Sprites/Level1/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level1/FailureVideo", typeof(GameObject)) );
 
 			}
 			
 			// Level 2 also spawns its own sound object on failure.
 			if ((Application.loadedLevel==5))
 			{
-				GameObject panimax=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimx=(GameObject) Instantiate( Resources.Load("Sprites/Level2/FailureVideo", typeof(GameObject)) );
-				GameObject panim11=(GameObject) Instantiate( Resources.Load("Sprites/Level2/Sounder", typeof(GameObject)) ); 
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level2/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level2/Sounder", typeof(GameObject)) ); 
 			}		
 			if ((Application.loadedLevel==6))
 			{
-				GameObject panimcs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimc=(GameObject) Instantiate( Resources.Load("Sprites/Level3/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level3/FailureVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==7))
 			{
-				GameObject panimds=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimd=(GameObject) Instantiate( Resources.Load("Sprites/Level4/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level4/FailureVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==8))
 			{
-				GameObject panimse=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panime=(GameObject) Instantiate( Resources.Load("Sprites/Level5/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level5/FailureVideo", typeof(GameObject)) );
 
 			}
 			
 			if ((Application.loadedLevel==9))
 			{
-				GameObject panimfs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimf=(GameObject) Instantiate( Resources.Load("Sprites/Level6/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level6/FailureVideo", typeof(GameObject)) );
 
 			}		
 			if ((Application.loadedLevel==10))
 			{
-				GameObject panimgs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimg=(GameObject) Instantiate( Resources.Load("Sprites/Level7/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level7/FailureVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==11))
 			{
-				GameObject panimhs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimh=(GameObject) Instantiate( Resources.Load("Sprites/Level8/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level8/FailureVideo", typeof(GameObject)) );
 
 			}
 			// Level 9 also spawns its own sound object on failure.
 			if ((Application.loadedLevel==12))
 			{
-				GameObject panimis=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimi=(GameObject) Instantiate( Resources.Load("Sprites/Level9/FailureVideo", typeof(GameObject)) );
-				GameObject panim22=(GameObject) Instantiate( Resources.Load("Sprites/Level9/Sounder9", typeof(GameObject)) ); 
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level9/FailureVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level9/Sounder9", typeof(GameObject)) ); 
 			}
 
 
@@ -113,58 +113,58 @@ public class CompletionCheck: MonoBehaviour {
 		{
 			if ((Application.loadedLevel==4))
 			{
-				GameObject panimaz=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimb=(GameObject) Instantiate( Resources.Load("Sprites/Level1/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level1/PassedVideo", typeof(GameObject)) );
 
 			}
 			
 			if ((Application.loadedLevel==5))
 			{
-				GameObject panimax=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimx=(GameObject) Instantiate( Resources.Load("Sprites/Level2/PassedVideo", typeof(GameObject)) );
-				GameObject sound=(GameObject) Instantiate( Resources.Load("Sprites/Level2/Sound", typeof(GameObject)) ); 
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level2/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level2/Sound", typeof(GameObject)) ); 
 			}		
 			if ((Application.loadedLevel==6))
 			{
-				GameObject panimcs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimc=(GameObject) Instantiate( Resources.Load("Sprites/Level3/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level3/PassedVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==7))
 			{
-				GameObject panimds=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimd=(GameObject) Instantiate( Resources.Load("Sprites/Level4/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level4/PassedVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==8))
 			{
-				GameObject panimse=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panime=(GameObject) Instantiate( Resources.Load("Sprites/Level5/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level5/PassedVideo", typeof(GameObject)) );
 
 			}
 			
 			if ((Application.loadedLevel==9))
 			{
-				GameObject panimfs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimf=(GameObject) Instantiate( Resources.Load("Sprites/Level6/PassedVideo", typeof(GameObject)) );
-				GameObject sound2=(GameObject) Instantiate( Resources.Load("Sprites/Level2/Sound", typeof(GameObject)) ); 
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level6/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level2/Sound", typeof(GameObject)) ); 
 			}		
 			if ((Application.loadedLevel==10))
 			{
-				GameObject panimgs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimg=(GameObject) Instantiate( Resources.Load("Sprites/Level7/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level7/PassedVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==11))
 			{
-				GameObject panimhs=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimh=(GameObject) Instantiate( Resources.Load("Sprites/Level8/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level8/PassedVideo", typeof(GameObject)) );
 
 			}
 			if ((Application.loadedLevel==12))
 			{
-				GameObject panimis=(GameObject) Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
-				GameObject panimi=(GameObject) Instantiate( Resources.Load("Sprites/Level9/PassedVideo", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)) );
+				Instantiate( Resources.Load("Sprites/Level9/PassedVideo", typeof(GameObject)) );
 			
 			}
 

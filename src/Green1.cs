@@ -10,7 +10,7 @@ public class Green1: MonoBehaviour {
 		// once keeps a repeat tap from counting twice before the object is gone.
 		if (once==0) {
         Globals.targethit++;
-        GameObject panima =  (GameObject) Instantiate(Resources.Load("Sprites/Level3/Redbutton1", typeof(GameObject)));
+        Instantiate(Resources.Load("Sprites/Level3/Redbutton1", typeof(GameObject)));
         Destroy(gameObject);
         once=1;
 		}

@@ -12,7 +12,7 @@ public class Green2: MonoBehaviour {
 	public virtual void OnMouseDown() {
 				if (once==0) {
         Globals.targethit++;
-        GameObject panima =  (GameObject) Instantiate(Resources.Load("Sprites/Level3/Redbutton2", typeof(GameObject)));
+        Instantiate(Resources.Load("Sprites/Level3/Redbutton2", typeof(GameObject)));
         Destroy(gameObject);
 				once=1;
 				}

@@ -12,7 +12,7 @@ public class Green3: MonoBehaviour {
     public virtual void OnMouseDown() {
 		if (once==0) {
         Globals.targethit++;
-        GameObject panima =  (GameObject) Instantiate(Resources.Load("Sprites/Level3/Redbutton3", typeof(GameObject)));
+        Instantiate(Resources.Load("Sprites/Level3/Redbutton3", typeof(GameObject)));
         Destroy(gameObject);
         once=1;
         }

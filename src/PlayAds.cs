@@ -21,7 +21,7 @@ public class PlayAds: MonoBehaviour {
 	
 	public virtual void YourFunctionName () 
 	{
-			GameObject panim=(GameObject) Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
+			Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
 			
 	}
 }

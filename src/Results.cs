@@ -8,7 +8,7 @@ public class Results : MonoBehaviour {
 
 	void Start () {
 		// Shows the rate popup each time the results scene starts.
-		GameObject ratething = (GameObject)Instantiate(Resources.Load("Sprites/Rate/RateMePopUp",typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Rate/RateMePopUp",typeof(GameObject)));
 
 		// Only a real run loads the saved best; practice keeps whatever bestscore was.
 		if (Globals.practicemode == 0) {

@@ -11,6 +11,6 @@ public class adtime: MonoBehaviour {
 
 	public virtual void YourFunctionName () 
 	{
-			GameObject panim=(GameObject) Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
+			Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
 	}
 }

@@ -13,7 +13,7 @@ public class spawnholes: MonoBehaviour {
 			Vector3 tapPoint = Input.mousePosition;
    			tapPoint.z = 10.0f;
 			Vector3 objectPos = camera.ScreenToWorldPoint(tapPoint);
-			GameObject holeclone =  (GameObject) Instantiate(Resources.Load ("Sprites/Level1/bullethole", typeof(GameObject)),  objectPos, Quaternion.identity);
+			Instantiate(Resources.Load ("Sprites/Level1/bullethole", typeof(GameObject)),  objectPos, Quaternion.identity);
 
 		}
 	}
