@@ -15,11 +15,11 @@ public class PlayAds: MonoBehaviour {
 		// Kept across scene loads so the repeating advert timer survives level changes.
 		DontDestroyOnLoad(transform.gameObject);
  		// First advert after 24 seconds, then one every 50 seconds for the rest of the run.
- 		InvokeRepeating("YourFunctionName", 24f, 50.0f);
+ 		InvokeRepeating("ShowAd", 24f, 50.0f);
 
 	}
 	
-	public virtual void YourFunctionName () 
+	public virtual void ShowAd () 
 	{
 			Instantiate( Resources.Load("Sprites/fullad", typeof(GameObject)) );
 			

@@ -7,13 +7,13 @@ public class Proceed : MonoBehaviour {
 	void Awake ()
 	{
 		// Starts the timed scene change as soon as this object is created.
-		StartCoroutine(kill());
+		StartCoroutine(loadscene());
 	}
 
 
 
 	
-	public IEnumerator kill()
+	public IEnumerator loadscene()
 	{
 		yield return new WaitForSeconds (2);
 		// Waits two seconds, then always loads scene index 1.
