@@ -13,6 +13,7 @@ public class TapWhistle: MonoBehaviour {
 	/// Each release moves the police by speed/0.12 times the fixed time step, the same distance
 	/// whatever the frame rate.
 	/// </summary>
-	public virtual void OnMouseUp() => //police moves down scene
-police.transform.Translate(Vector3.up * Time.fixedDeltaTime*Globals.speed/0.12f);
+	public virtual void OnMouseUp() { //police moves down scene
+		police.transform.Translate(Vector3.up * Time.fixedDeltaTime*Globals.speed/0.12f);
+	}
 }
