@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 5 to 9: a level's start, goals, movement, shooting and result.
+// A level's start, goals, movement, shooting and result.
 public class LevelTests : GameTest {
 
 	[Fact]
@@ -78,7 +78,7 @@ public class LevelTests : GameTest {
 		whistle.gameObject.SendMessage("OnMouseUp");
 		Engine.Frame(0.01f);
 		whistle.gameObject.SendMessage("OnMouseUp");
-		Assert.Equal(2 * 0.02f * 100 / 0.12f, whistle.police.transform.position.y, 3);
+		Assert.Equal(2 * Time.fixedDeltaTime * 100 / 0.12f, whistle.police.transform.position.y, 3);
 	}
 
 	[Fact]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 4: the menu, random and practice levels, and the ways back and out.
+// The menu, random and practice levels, and the ways back and out.
 public class MenuTests : GameTest {
 
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 10 to 16: results, adverts, music and sound, touch, the logo camera, the movie and the promotion link.
+// Results, adverts, music and sound, touch, the logo camera, the movie and the promotion link.
 public class ScreenTests : GameTest {
 
 	static Results PlaceResults () {
